@@ -2,6 +2,11 @@ using System;
 
 namespace RF_Setting
 {
+    /// <summary>
+    /// CRC-16/CCITT start values in use, cast to the start value by Crc16Ccitt's constructor.
+    /// </summary>
+    public enum InitialCrcValue { Zeros = 0x0000, NonZero1 = 0xFFFF, NonZero2 = 0x1D0F }
+
     internal class Crc16Ccitt
     {
         /// <summary>
