@@ -32,8 +32,8 @@ namespace RF_SettingE32
             foreach (Module module in Module_list)
                 comboBox_Model.Items.Add(module.IDname);
             comboBox_Language.Items.AddRange(new object[] { "CN", "EN" });
-            comboBox_Language.SelectedIndex = 0;
             comboBox_Model.SelectedIndex = 0;
+            comboBox_Language.SelectedIndex = 0;
         }
 
         private void comboBox_Model_SelectedIndexChanged(object sender, EventArgs e)
@@ -212,8 +212,6 @@ namespace RF_SettingE32
             button_Read.Text = CN ? "读取参数" : "Read";
             button_Write.Text = CN ? "写入参数" : "Write";
             button_Default.Text = CN ? "默认参数" : "Default";
-            if (RF_Module == null)
-                return;
 
             Fill(comboBox_UartRate, RF_Module.Uart_Rate_enum);
             Fill(comboBox_Parity, RF_Module.Uart_Parity_enum);
