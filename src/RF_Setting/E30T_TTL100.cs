@@ -83,8 +83,8 @@ namespace RF_Setting
     {
         private E30T_Parameter Param = new E30T_Parameter();
 
-        string Freq_string_CN = "信道CH:0 - 255  对应频率:425MHz + CH*0.1MHz";
-        string Freq_string_EN = "Channel:0 - 255  Frequency:425MHz + CH*0.1MHz";
+        string Freq_string_CN = "信道CH:0 - 255  对应频率:410MHz + CH*0.25MHz";
+        string Freq_string_EN = "Channel:0 - 255  Frequency:410MHz + CH*0.25MHz";
 
         string ADDR_string_CN = "地址AD: 0 - 0xFFFF";
         string ADDR_string_EN = "Address: 0 - 0xFFFF";

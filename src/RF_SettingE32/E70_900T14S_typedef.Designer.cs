@@ -6,8 +6,8 @@ namespace RF_SettingE32
     {
         private E70_900_Parameter Param = new E70_900_Parameter();
 
-        string Freq_string_CN = "信道CH:0 - 31  对应频率:907MHz + CH*0.5MHz";
-        string Freq_string_EN = "Channel:0 - 31  Frequency:907MHz + CH*0.5MHz";
+        string Freq_string_CN = "信道CH:0 - 31  对应频率:861MHz + CH*0.5MHz";
+        string Freq_string_EN = "Channel:0 - 31  Frequency:861MHz + CH*0.5MHz";
         string ADDR_string_CN = "地址AD: 0 - 0xFFFF";
         string ADDR_string_EN = "Address: 0 - 0xFFFF";
         public E70_900T14S_typedef()

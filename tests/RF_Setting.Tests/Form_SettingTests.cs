@@ -63,7 +63,7 @@ namespace RF_Setting.Tests
             Assert.Equal("64 Bytes", Find<ComboBox>("comboBox_Reserved2").Text);
             Assert.Equal("2.5Kbps", Find<ComboBox>("comboBox_AirRate").Items[0]);
             Assert.Equal("14", Find<TextBox>("textBox_Channel").Text);
-            Assert.Equal("信道CH:0 - 31  对应频率:907MHz + CH*0.5MHz", Find<Label>("label_Freq_String").Text);
+            Assert.Equal("信道CH:0 - 31  对应频率:861MHz + CH*0.5MHz", Find<Label>("label_Freq_String").Text);
 
             Find<ComboBox>("comboBox_Model").SelectedIndex = 1;
             Assert.False(Find<ComboBox>("comboBox_Reserved2").Visible);
@@ -144,7 +144,7 @@ namespace RF_Setting.Tests
             Assert.Equal("OpenDrain", Find<ComboBox>("comboBox_IO").Text);
             Assert.Equal("FEC On", Find<ComboBox>("comboBox_FEC").Text);
             Assert.Equal("64 Bytes", Find<ComboBox>("comboBox_Reserved2").Text);
-            Assert.Equal("Channel:0 - 31  Frequency:907MHz + CH*0.5MHz", Find<Label>("label_Freq_String").Text);
+            Assert.Equal("Channel:0 - 31  Frequency:861MHz + CH*0.5MHz", Find<Label>("label_Freq_String").Text);
             Assert.Equal("PushPull,PullUp", Find<Label>("label_IO_TXB").Text);
 
             Find<ComboBox>("comboBox_Language").SelectedIndex = 0;

@@ -91,6 +91,8 @@ namespace RF_Setting.Tests
             Module E30T = new E30T_TTL100_typedef();
             E30T.Convert_from_Bytes_to_Parameter(E30T.Preset_Param);
             Assert.Equal("433.0MHz", E30T.Get_Freq_Now());
+            // The hint gives the same base and step that Get_Freq_Now computes with.
+            Assert.Equal("Channel:0 - 255  Frequency:410MHz + CH*0.25MHz", E30T.Get_Freq_String("EN"));
             Assert.Equal("0x0, 0x0, 0x18, 0x5c, 0x44", E30T.Get_Param_Now());
         }
 
