@@ -243,21 +243,21 @@ namespace RF_Setting
                 case Param_string.FEC:
                     // A language other than CN or EN breaks out and returns null.
                     if (language == "CN")
-                        return Convert.ToString(FEC_enum_CN[this.Param.OPTION.FEC_enable]);
+                        return FEC_enum_CN[this.Param.OPTION.FEC_enable];
                     else if (language == "EN")
-                        return Convert.ToString(FEC_enum_EN[this.Param.OPTION.FEC_enable]);
+                        return FEC_enum_EN[this.Param.OPTION.FEC_enable];
                     break;
                 case Param_string.IO:
                     if (language == "CN")
-                        return Convert.ToString(IO_mode_enum_CN[this.Param.OPTION.IO_mode]);
+                        return IO_mode_enum_CN[this.Param.OPTION.IO_mode];
                     else if (language == "EN")
-                        return Convert.ToString(IO_mode_enum_EN[this.Param.OPTION.IO_mode]);
+                        return IO_mode_enum_EN[this.Param.OPTION.IO_mode];
                     break;
                 case Param_string.Mode:
                     if (language == "CN")
-                        return Convert.ToString(Fixed_enum_CN[this.Param.OPTION.Fixed_enable]);
+                        return Fixed_enum_CN[this.Param.OPTION.Fixed_enable];
                     else if (language == "EN")
-                        return Convert.ToString(Fixed_enum_EN[this.Param.OPTION.Fixed_enable]);
+                        return Fixed_enum_EN[this.Param.OPTION.Fixed_enable];
                     break;
                 case Param_string.Parity:
                     return Uart_Parity_enum[this.Param.SPED.Parity];

@@ -217,7 +217,7 @@ namespace RF_SettingE32
             {
                 case Module.Param_string.Addr:
                     // The address is shown in decimal, so ADDH 0x12 and ADDL 0x34 appear as 4660.
-                    return Convert.ToString((((int)this.Param.ADDH << 8) | this.Param.ADDL), 10);
+                    return Convert.ToString(((this.Param.ADDH << 8) | this.Param.ADDL), 10);
                 case Module.Param_string.AirRate:
                     // These table lookups use the stored field as an index. Values read back
                     // through the masks always fall inside the table sizes set in the constructor.
@@ -226,22 +226,22 @@ namespace RF_SettingE32
                     return Convert.ToString(this.Param.CHAN);
                 case Module.Param_string.FEC:
                     if (language == "CN")
-                        return Convert.ToString(this.FEC_enum_CN[this.Param.OPTION.FEC_enable]);
+                        return this.FEC_enum_CN[this.Param.OPTION.FEC_enable];
                     else if (language == "EN")
-                        return Convert.ToString(this.FEC_enum_EN[this.Param.OPTION.FEC_enable]);
+                        return this.FEC_enum_EN[this.Param.OPTION.FEC_enable];
                     // An unrecognised language falls through to return null.
                     break;
                 case Module.Param_string.IO:
                     if (language == "CN")
-                        return Convert.ToString(this.IO_mode_enum_CN[this.Param.OPTION.IO_mode]);
+                        return this.IO_mode_enum_CN[this.Param.OPTION.IO_mode];
                     else if (language == "EN")
-                        return Convert.ToString(this.IO_mode_enum_EN[this.Param.OPTION.IO_mode]);
+                        return this.IO_mode_enum_EN[this.Param.OPTION.IO_mode];
                     break;
                 case Module.Param_string.Mode:
                     if (language == "CN")
-                        return Convert.ToString(this.Fixed_enum_CN[this.Param.OPTION.Fixed_enable]);
+                        return this.Fixed_enum_CN[this.Param.OPTION.Fixed_enable];
                     else if (language == "EN")
-                        return Convert.ToString(this.Fixed_enum_EN[this.Param.OPTION.Fixed_enable]);
+                        return this.Fixed_enum_EN[this.Param.OPTION.Fixed_enable];
                     break;
                 case Module.Param_string.Parity:
                     return this.Uart_Parity_enum[this.Param.SPED.Parity];

@@ -1,6 +1,4 @@
 using System;
-using System.Collections.Generic; //Add to support list<T>
-using RF_SettingE32; //Add
 
 namespace RF_SettingE32
 {
@@ -180,25 +178,25 @@ namespace RF_SettingE32
                     }
                 case Param_string.Channel:
                     {
-                        return Convert.ToString((this.Param.CHAN));
+                        return Convert.ToString(this.Param.CHAN);
                     }
                 case Param_string.FEC:
                     {
-                        if (language == "CN") { return Convert.ToString(FEC_enum_CN[this.Param.OPTION.FEC_enable]); }
-                        else if (language == "EN") { return Convert.ToString(FEC_enum_EN[this.Param.OPTION.FEC_enable]); }
+                        if (language == "CN") { return FEC_enum_CN[this.Param.OPTION.FEC_enable]; }
+                        else if (language == "EN") { return FEC_enum_EN[this.Param.OPTION.FEC_enable]; }
                         // An unknown language falls out of the switch to the final null.
                         break;
                     }
                 case Param_string.IO:
                     {
-                        if (language == "CN") { return Convert.ToString(IO_mode_enum_CN[this.Param.OPTION.IO_mode]); }
-                        else if (language == "EN") { return Convert.ToString(IO_mode_enum_EN[this.Param.OPTION.IO_mode]); }
+                        if (language == "CN") { return IO_mode_enum_CN[this.Param.OPTION.IO_mode]; }
+                        else if (language == "EN") { return IO_mode_enum_EN[this.Param.OPTION.IO_mode]; }
                         break;
                     }
                 case Param_string.Mode:
                     {
-                        if (language == "CN") { return Convert.ToString(Fixed_enum_CN[this.Param.OPTION.Fixed_enable]); }
-                        else if (language == "EN") { return Convert.ToString(Fixed_enum_EN[this.Param.OPTION.Fixed_enable]); }
+                        if (language == "CN") { return Fixed_enum_CN[this.Param.OPTION.Fixed_enable]; }
+                        else if (language == "EN") { return Fixed_enum_EN[this.Param.OPTION.Fixed_enable]; }
                         break;
                     }
                 case Param_string.Parity:
@@ -536,24 +534,24 @@ namespace RF_SettingE32
                     }
                 case Param_string.Channel:
                     {
-                        return Convert.ToString((this.Param.CHAN));
+                        return Convert.ToString(this.Param.CHAN);
                     }
                 case Param_string.FEC:
                     {
-                        if (language == "CN") { return Convert.ToString(FEC_enum_CN[this.Param.OPTION.FEC_enable]); }
-                        else if (language == "EN") { return Convert.ToString(FEC_enum_EN[this.Param.OPTION.FEC_enable]); }
+                        if (language == "CN") { return FEC_enum_CN[this.Param.OPTION.FEC_enable]; }
+                        else if (language == "EN") { return FEC_enum_EN[this.Param.OPTION.FEC_enable]; }
                         break;
                     }
                 case Param_string.IO:
                     {
-                        if (language == "CN") { return Convert.ToString(IO_mode_enum_CN[this.Param.OPTION.IO_mode]); }
-                        else if (language == "EN") { return Convert.ToString(IO_mode_enum_EN[this.Param.OPTION.IO_mode]); }
+                        if (language == "CN") { return IO_mode_enum_CN[this.Param.OPTION.IO_mode]; }
+                        else if (language == "EN") { return IO_mode_enum_EN[this.Param.OPTION.IO_mode]; }
                         break;
                     }
                 case Param_string.Mode:
                     {
-                        if (language == "CN") { return Convert.ToString(Fixed_enum_CN[this.Param.OPTION.Fixed_enable]); }
-                        else if (language == "EN") { return Convert.ToString(Fixed_enum_EN[this.Param.OPTION.Fixed_enable]); }
+                        if (language == "CN") { return Fixed_enum_CN[this.Param.OPTION.Fixed_enable]; }
+                        else if (language == "EN") { return Fixed_enum_EN[this.Param.OPTION.Fixed_enable]; }
                         break;
                     }
                 case Param_string.Parity:
