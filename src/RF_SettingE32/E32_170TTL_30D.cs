@@ -81,7 +81,7 @@ namespace RF_SettingE32
             Additional = 30;
             //频率起始
             Freq_base = 160.0;
-            //频率有效步长，以Hz为单位
+            //频率有效步长，以kHz为单位
             Freq_step = 250;
         }
 
@@ -455,7 +455,7 @@ namespace RF_SettingE32
             Additional = 30;
             //频率起始
             Freq_base = 160.0;
-            //频率有效步长，以Hz为单位
+            //频率有效步长，以kHz为单位
             Freq_step = 250;
         }
 
